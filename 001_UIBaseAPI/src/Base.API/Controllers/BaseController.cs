@@ -1,0 +1,12 @@
+using Microsoft.AspNetCore.Mvc;
+
+namespace Controllers
+{
+    public class BaseController : ControllerBase
+    {
+
+        public BaseController()
+        {
+        }
+    }
+}

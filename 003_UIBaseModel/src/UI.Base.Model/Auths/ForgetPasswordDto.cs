@@ -1,0 +1,6 @@
+namespace Model.Auths;
+
+public class ForgetPasswordDto
+{
+    public string Email { get; set; }
+}

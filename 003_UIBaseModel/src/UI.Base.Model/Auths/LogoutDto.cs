@@ -1,0 +1,6 @@
+namespace Model.Auths;
+
+public class LogoutDto
+{
+    public long LoginId { get; set; }
+}

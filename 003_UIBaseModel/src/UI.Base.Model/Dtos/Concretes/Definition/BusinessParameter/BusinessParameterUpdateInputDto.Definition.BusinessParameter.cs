@@ -1,0 +1,10 @@
+namespace UI.Base.Model.Dtos.Concretes.Definition.BusinessParameter;
+
+public class BusinessParameterUpdateInputDto
+{
+    public long ParameterDefinitionsId { get; set; }
+
+    public string ParamValue { get; set; }
+
+    public string Description { get; set; }
+}

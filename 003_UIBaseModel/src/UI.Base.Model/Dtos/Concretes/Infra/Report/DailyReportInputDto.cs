@@ -1,0 +1,9 @@
+namespace UI.Base.Model.Dtos.Concretes.Infra.Report
+{
+    public class DailyReportInputDto
+    {
+        public string StartDateText { get; set; }
+
+        public string EndDateText { get; set; }
+    }
+}

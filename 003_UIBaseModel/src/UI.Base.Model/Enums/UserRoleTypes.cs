@@ -1,0 +1,9 @@
+using System.ComponentModel;
+
+namespace Model.Enums.User.Roles;
+
+public enum UserRoleTypes
+{
+    [Description("Infra")]
+    Infra = 2
+}
