@@ -4,6 +4,9 @@ namespace Model.Enums.User.Roles;
 
 public enum UserRoleTypes
 {
+    [Description("Admin")]
+    Admin = 1,
+
     [Description("Infra")]
     Infra = 2
 }

@@ -75,7 +75,9 @@ namespace UI.Base.Core.Services.Concretes
 
         public async Task<string> GetTokenByRefreshToken(string refreshToken)
         {
-            var tokenResponse = await _client.RefreshAsync(new RefreshRequest { RefreshToken = refreshToken });
+            var authHeader = _httpContextAccessor.HttpContext?.Request.Headers["Authorization"].ToString();
+            var accessToken = string.IsNullOrEmpty(authHeader) ? "" : authHeader.Substring("Bearer ".Length).Trim();
+            var tokenResponse = await _client.RefreshAsync(new RefreshRequest { AccessToken = accessToken, RefreshToken = refreshToken });
 
             return tokenResponse?.Resource?.AccessToken;
         }

@@ -7,7 +7,6 @@
 #pragma warning disable 3016 // Disable "CS3016: Arrays as attribute arguments is not CLS-compliant"
 #pragma warning disable 8603 // Disable "CS8603: Possible null reference return"
 
-using System = global::System;
 
 namespace Utilities.Clients.EX
 {

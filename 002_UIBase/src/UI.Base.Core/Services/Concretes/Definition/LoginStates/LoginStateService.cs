@@ -4,7 +4,7 @@ using System.Threading.Tasks;
 using UI.Base.Core.Services.Abstracts.Definition.LoginStates;
 using UI.Base.Model.Dtos.Concretes.Common;
 using UI.Base.Model.Dtos.Concretes.Infra.Definition.LoginStates.LoginState;
-using UI.Base.Utilities.Clients.IN;
+using Utilities.Clients.IN;
 
 namespace UI.Base.Core.Services.Concretes.Definition.LoginStates
 {

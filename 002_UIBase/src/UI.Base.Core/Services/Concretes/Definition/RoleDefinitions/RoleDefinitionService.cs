@@ -8,10 +8,8 @@ using UI.Base.Model.Dtos.Concretes.Definition.RoleDefinitions.RoleDefinition;
 using UI.Base.Model.Dtos.Concretes.Definition.RoleDefinitions.RolePermissions;
 using UI.Base.Model.Dtos.Concretes.Infra.Definition.RoleDefinitions.RoleDefinition;
 using UI.Base.Model.Dtos.Concretes.Infra.Definition.RoleDefinitions.RolePermissions;
-using UI.Base.Utilities.Clients.IN;
-using UI.Base.Utilities.Clients.Models.Common;
-using UI.Base.Model.Common.ResourceKeys;
-using UI.Base.Utilities.Extensions;
+using Utilities.Clients.IN;
+using Utilities.Clients.Models.Common;
 using Model.Common.GlobalErrorHandling;
 
 

@@ -6,11 +6,9 @@ using UI.Base.Core.Services.Abstracts.Definition.UserDefinitions;
 using UI.Base.Model.Dtos.Concretes.Common;
 using UI.Base.Model.Dtos.Concretes.Definition.UserDefinitions.UserDefinition;
 using UI.Base.Model.Dtos.Concretes.Infra.Definition.UserDefinitions.UserDefinition;
-using UI.Base.Utilities.Clients.IN;
-using UI.Base.Utilities.Clients.Models.Common;
-using UI.Base.Model.Common.ResourceKeys;
+using Utilities.Clients.IN;
+using Utilities.Clients.Models.Common;
 using UI.Base.Model.Dtos.Concretes.Infra.Definition.Users.User;
-using UI.Base.Utilities.Extensions;
 using Model.Common.GlobalErrorHandling;
 
 

@@ -7,15 +7,10 @@ using UI.Base.Core.Services.Abstracts.Definition.Users;
 using UI.Base.Model.Dtos.Concretes.Common;
 using UI.Base.Model.Dtos.Concretes.Definition.Users.UserPermission;
 using UI.Base.Model.Dtos.Concretes.Infra.Definition.Users.User;
-using UI.Base.Utilities.Clients.IN;
-using UI.Base.Utilities.Clients.Models.Common;
-using UI.Base.Model.Common.ResourceKeys;
+using Utilities.Clients.IN;
+using Utilities.Clients.Models.Common;
 using UI.Base.Model.Dtos.Concretes.Definition.Users.User;
-using UI.Base.Utilities.Extensions;
-using UI.Base.Utilities.Helpers.Concretes;
 using Microsoft.Extensions.Primitives;
-using UI.Base.Model.Common.Extensions;
-using Model.Common.System;
 using Model.Common.GlobalErrorHandling;
 
 

@@ -5,7 +5,7 @@ using UI.Base.Core.Services.Abstracts.Definition.RoleDefinitions.RolePermissions
 using UI.Base.Model.Dtos.Concretes.Common;
 using UI.Base.Model.Dtos.Concretes.Definition.RoleDefinitions.RolePermissions;
 using UI.Base.Model.Dtos.Concretes.Infra.Definition.RoleDefinitions.RolePermissions;
-using UI.Base.Utilities.Clients.IN;
+using Utilities.Clients.IN;
 
 namespace UI.Base.Core.Services.Concretes.Definition.RoleDefinitions.RolePermissions
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using UI.Base.Model.Dtos.Concretes.Common;
-using UI.Base.Model.Dtos.Concretes.Definition.States.LoginState;
 using UI.Base.Model.Dtos.Concretes.Infra.Definition.LoginStates.LoginState;
 
 namespace UI.Base.Core.Services.Abstracts.Definition.LoginStates

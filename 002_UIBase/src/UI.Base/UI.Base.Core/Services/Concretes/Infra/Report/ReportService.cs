@@ -22,7 +22,7 @@ public class ReportService : IReportService
     {
         List<ReportSessionResultDto> rt = new List<ReportSessionResultDto>();
 
-        if (input.ServiceType == ServiceTypes.SpoofCheck)
+        if (input.ServiceType == ServiceTypes.Spoof)
         {
             ICollection<DtoReportSpoofResponse> spoofs = (await _inApiClient.ReportSpoofsAsync(new DtoReportSpoofRequest() {
                 StartDate = input.StartDate,
@@ -58,7 +58,7 @@ public class ReportService : IReportService
             }
         }
 
-        else if (input.ServiceType == ServiceTypes.VerifyService)
+        else if (input.ServiceType == ServiceTypes.Verify)
         {
             ICollection<DtoReportVerifyResponse> verifies = (await _inApiClient.ReportVerifiesAsync(new DtoReportVerifyRequest()
             {
@@ -92,7 +92,7 @@ public class ReportService : IReportService
             }
         }
 
-        else if (input.ServiceType == ServiceTypes.EstimateHeadposeService)
+        else if (input.ServiceType == ServiceTypes.HeadPose)
         {
             ICollection<DtoReportSpoofResponse> headPoses = (await _inApiClient.ReportHeadPoseAsync(new DtoReportHeadPoseRequest()
             {

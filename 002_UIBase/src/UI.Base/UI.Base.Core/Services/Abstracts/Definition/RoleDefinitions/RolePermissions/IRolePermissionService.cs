@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using UI.Base.Model.Dtos.Concretes.Common;
 using UI.Base.Model.Dtos.Concretes.Definition.RoleDefinitions.RolePermissions;
-using UI.Base.Model.Dtos.Concretes.Definition.States.LoginState;
 using UI.Base.Model.Dtos.Concretes.Infra.Definition.RoleDefinitions.RolePermissions;
 
 namespace UI.Base.Core.Services.Abstracts.Definition.RoleDefinitions.RolePermissions

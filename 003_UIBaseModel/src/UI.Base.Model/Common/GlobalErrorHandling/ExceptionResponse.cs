@@ -1,0 +1,5 @@
+namespace Utilities.Clients.Models.Common;
+
+public class ExceptionResponse
+{
+}

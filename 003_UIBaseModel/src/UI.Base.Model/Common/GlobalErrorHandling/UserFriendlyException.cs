@@ -1,0 +1,8 @@
+namespace Model.Common.GlobalErrorHandling;
+
+public class UserFriendlyException : Exception
+{
+    public UserFriendlyException(string message) : base(message)
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace UI.Base.Model.Common;
+
+public class dtoClientUser
+{
+    public bool IsAdmin { get; set; }
+}

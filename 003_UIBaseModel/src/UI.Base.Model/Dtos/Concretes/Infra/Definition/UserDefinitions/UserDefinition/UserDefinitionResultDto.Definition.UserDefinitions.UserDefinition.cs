@@ -1,0 +1,26 @@
+namespace UI.Base.Model.Dtos.Concretes.Infra.Definition.UserDefinitions.UserDefinition;
+
+public class UserDefinitionResultDto
+{
+    public long UserDefinitionsId { get; set; }
+
+    public long CompanyId { get; set; }
+
+    public string CompanyName { get; set; }
+
+    public string UserName { get; set; }
+
+    public string FirstName { get; set; }
+
+    public string LastName { get; set; }
+
+    public bool IsActive { get; set; }
+
+    public bool IsLocked { get; set; }
+
+    public int FailedLoginCount { get; set; }
+
+    public string Description { get; set; }
+
+    public DateTimeOffset RecTime { get; set; }
+}
