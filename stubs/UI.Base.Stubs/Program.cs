@@ -12,10 +12,10 @@ using Model.Common.GlobalErrorHandling;
 using Utilities.Clients.EX;
 using Utilities.Clients.IN;
 
-StubApp.Build(args).Run();
-
 public static class StubApp
 {
+    public static void Main(string[] args) => Build(args).Run();
+
     public static WebApplication Build(string[] args)
     {
         var app = WebApplication.CreateBuilder(new WebApplicationOptions { Args = args, ContentRootPath = AppContext.BaseDirectory }).Build();
