@@ -100,12 +100,17 @@ public static class StubApp
             d.UserDefinitions.Exists(x => x.UserDefinitionsId == id) ? Ok(d.Users.FindAll(x => x.UserDefinitionsId == id)) : NotFound());
 
         api.MapGet("users", () => Ok(d.Users));
-        api.MapGet("user/{id}", (long id) => Update(d.Users.Find(x => x.UsersId == id), x =>
+        api.MapGet("user/{id}", (long id) =>
         {
-            var definition = d.UserDefinitions.Find(u => u.UserDefinitionsId == x.UserDefinitionsId);
-            x.FirstName = definition?.FirstName; x.LastName = definition?.LastName;
-            x.RoleName = d.Roles.Find(r => r.RolesId == x.RolesId)?.RoleName;
-        }, x => x));
+            var user = d.Users.Find(x => x.UsersId == id);
+            if (user == null)
+                return NotFound();
+            var definition = d.UserDefinitions.Find(x => x.UserDefinitionsId == user.UserDefinitionsId);
+            user.FirstName = definition?.FirstName;
+            user.LastName = definition?.LastName;
+            user.RoleName = d.Roles.Find(x => x.RolesId == user.RolesId)?.RoleName;
+            return Ok(user);
+        });
         api.MapPost("user", (DtoUserAdd i) => Add(d.Users, new DtoUser
         {
             UsersId = d.NextId(), UserDefinitionsId = i.UserDefinitionsId, RolesId = i.RolesId, PasswordHash = Hash(i.Password),
@@ -187,12 +192,12 @@ public static class StubApp
         return Ok();
     }
 
-    static IResult Update<T>(T item, Action<T> change, Func<T, object> answer = null) where T : class
+    static IResult Update<T>(T item, Action<T> change) where T : class
     {
         if (item == null)
             return NotFound();
         change(item);
-        return Ok(answer?.Invoke(item));
+        return Ok();
     }
 
     static IResult Remove<T>(List<T> list, Predicate<T> match) => list.RemoveAll(match) > 0 ? Ok() : NotFound();
