@@ -30,6 +30,8 @@ public static class StubApp
 
     static void MapIn(IEndpointRouteBuilder api, StubStore d)
     {
+        string CompanyName(long companyId) => d.Companies.Find(c => c.CompaniesId == companyId)?.Name;
+
         api.MapGet("parameter/definitions", () => Ok(d.Definitions));
         api.MapPost("parameter/definition", (DtoParameterDefinitionAdd i) => Add(d.Definitions, new DtoParameterDefinition
             { ParameterDefinitionsId = d.NextId(), ParameterName = i.ParameterName, Description = i.Description, RecTime = DateTimeOffset.Now }));
@@ -85,12 +87,12 @@ public static class StubApp
         api.MapGet("userdefinition/{id}", (long id) => Found(d.UserDefinitions.Find(x => x.UserDefinitionsId == id)));
         api.MapPost("userdefinition", (DtoUserDefinitionAdd i) => Add(d.UserDefinitions, new DtoUserDefinition
         {
-            UserDefinitionsId = d.NextId(), CompanyId = i.CompanyId, CompanyName = d.Companies.Find(c => c.CompaniesId == i.CompanyId)?.Name,
+            UserDefinitionsId = d.NextId(), CompanyId = i.CompanyId, CompanyName = CompanyName(i.CompanyId),
             UserName = i.UserName, FirstName = i.FirstName, LastName = i.LastName, Description = i.Description, IsActive = true, RecTime = DateTimeOffset.Now
         }));
         api.MapPut("userdefinition", (DtoUserDefinitionUpdate i) => Update(d.UserDefinitions.Find(x => x.UserDefinitionsId == i.UserDefinitionsId), x =>
         {
-            x.CompanyId = i.CompanyId; x.CompanyName = d.Companies.Find(c => c.CompaniesId == i.CompanyId)?.Name;
+            x.CompanyId = i.CompanyId; x.CompanyName = CompanyName(i.CompanyId);
             x.UserName = i.UserName; x.FirstName = i.FirstName; x.LastName = i.LastName; x.Description = i.Description;
             x.IsLocked = i.IsLocked; x.FailedLoginCount = i.FailedLoginCount; x.IsActive = i.IsActive;
         }));
