@@ -32,7 +32,10 @@ namespace Utilities.Clients
             var responseText = await response.Content.ReadAsStringAsync(cancellationToken);
             if (!response.IsSuccessStatusCode)
             {
-                var result = JsonConvert.DeserializeObject<ClientResource<object>>(responseText);
+                ClientResource<object> result = null;
+                try { result = JsonConvert.DeserializeObject<ClientResource<object>>(responseText); }
+                catch (JsonException) { }
+                result ??= new ClientResource<object> { ReturnDesc = response.ReasonPhrase };
                 throw new ApiException<ClientResource<object>>($"{(int)response.StatusCode} {result?.ReturnCode}: {result?.ReturnDesc}",
                     (int)response.StatusCode, responseText, null, result, null);
             }
