@@ -3,6 +3,7 @@ using System.Text;
 using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.DependencyInjection;
 using UI.Base.Core.Services.Abstracts;
+using UI.Base.Core.Services.Concretes;
 using UI.Base.Model.Common;
 using Xunit;
 
@@ -55,6 +56,17 @@ public class CoreHelperTests(ApiFixture api)
         using var aes = Aes.Create();
         aes.Key = Rfc2898DeriveBytes.Pbkdf2(key, salt, 100, HashAlgorithmName.SHA1, 16);
         Assert.Equal("kullanici:Gizli.123", Encoding.UTF8.GetString(aes.DecryptCbc(output[32..], iv)));
+    }
+
+    [Fact]
+    public void CreatePasswordHash_is_PBKDF2_SHA512_with_a_work_factor_not_one_HMAC_pass()
+    {
+        var encryption = (EncryptionService)Service<IEncryptionService>();
+        var key = encryption.GenerateEncryptionKey();
+
+        var hash = Convert.FromBase64String(encryption.CreatePasswordHash("Gizli.123", key));
+
+        Assert.Equal(Rfc2898DeriveBytes.Pbkdf2("Gizli.123"u8, Convert.FromBase64String(key), 210000, HashAlgorithmName.SHA512, 64), hash);
     }
 
     [Fact]

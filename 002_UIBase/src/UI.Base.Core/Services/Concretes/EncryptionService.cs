@@ -35,10 +35,8 @@ namespace UI.Base.Core.Services.Concretes
 
         public string CreatePasswordHash(string password, string key2)
         {
-            using (var hmac = new HMACSHA512(Convert.FromBase64String(key2)))
-            {
-                return Convert.ToBase64String(hmac.ComputeHash(Encoding.UTF8.GetBytes(password)));
-            }
+            // PBKDF2-HMAC-SHA512, key2 tuz olarak; 210000 tur bir parola tahminini yavaslatir
+            return Convert.ToBase64String(Rfc2898DeriveBytes.Pbkdf2(Encoding.UTF8.GetBytes(password), Convert.FromBase64String(key2), 210000, HashAlgorithmName.SHA512, 64));
         }
 
         public string AsymmetricEncryption(string data, string publicKey)
