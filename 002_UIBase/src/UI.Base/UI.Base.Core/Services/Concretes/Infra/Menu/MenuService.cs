@@ -49,7 +49,7 @@ public class MenuService : IMenuService
                 NavigateUrl = "/def/users/role-definition"
             },
             new MenuDto(){
-                Id = 10,
+                Id = 12,
                 Name = "Silinenler",
                 NavigateUrl = "/def/users/definition-deleted"
             }
@@ -82,12 +82,12 @@ public class MenuService : IMenuService
 
             rt.Add(new MenuDto()
             {
-                Id = 13,
+                Id = 14,
                 Name = "Durum",
                 NavigateUrl = "/def/states",
                 SubItems = new List<MenuDto>() {
             new MenuDto(){
-                Id = 15,
+                Id = 16,
                 Name = "Login",
                 NavigateUrl = "/def/states/login"
             }
