@@ -36,7 +36,7 @@ namespace Utilities.Clients
                 try { result = JsonConvert.DeserializeObject<ClientResource<object>>(responseText); }
                 catch (JsonException) { }
                 result ??= new ClientResource<object> { ReturnDesc = response.ReasonPhrase };
-                throw new ApiException<ClientResource<object>>($"{(int)response.StatusCode} {result?.ReturnCode}: {result?.ReturnDesc}",
+                throw new ApiException<ClientResource<object>>($"{(int)response.StatusCode} {result.ReturnCode}: {result.ReturnDesc}",
                     (int)response.StatusCode, responseText, null, result, null);
             }
 
