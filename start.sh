@@ -7,4 +7,4 @@ dotnet build UI.Base.API.slnx
 dotnet run --no-build --project stubs/UI.Base.Stubs &
 stub=$!
 trap 'kill $stub' EXIT
-dotnet run --no-build --project 001_UIBaseAPI/src/UI.Base.API
+dotnet run --no-build --project src/UI.Base.API
