@@ -67,7 +67,7 @@ namespace UI.Base.Core
             //KULLANICI 
             services.AddScoped<IUserService, UserService>();
 
-            //KULLANICI 
+            //LOGIN DURUMU
             services.AddScoped<ILoginStateService, LoginStateService>();
 
             #endregion

@@ -9,7 +9,7 @@ namespace UI.Base.Core.Services.Concretes
 {
     public class EncryptionService : IEncryptionService
     {
-        public byte[] Generate256BitsOfRandomEntropy()
+        public byte[] Generate128BitsOfRandomEntropy()
         {
             var randomBytes = new byte[16];
             using (
@@ -56,8 +56,8 @@ namespace UI.Base.Core.Services.Concretes
 
         public string SymmetricEncryption(string clearLogin, string key)
         {
-            byte[] salt = Generate256BitsOfRandomEntropy();
-            byte[] iv = Generate256BitsOfRandomEntropy();
+            byte[] salt = Generate128BitsOfRandomEntropy();
+            byte[] iv = Generate128BitsOfRandomEntropy();
 
             var plainText = Encoding.UTF8.GetBytes(clearLogin);
 

@@ -36,7 +36,7 @@ namespace UI.Base.Core.Services.Concretes
             var audience = _configuration["JwtToken:Audience"];
 
             var claims = GenerateClaims(input.ClientUser);
-            var tokeOptions = new JwtSecurityToken(
+            var token = new JwtSecurityToken(
                 issuer,
                 audience,
                 claims,
@@ -44,7 +44,7 @@ namespace UI.Base.Core.Services.Concretes
                 signingCredentials: signinCredentials
             );
 
-            var tokenString = new JwtSecurityTokenHandler().WriteToken(tokeOptions);
+            var tokenString = new JwtSecurityTokenHandler().WriteToken(token);
 
             return tokenString;
         }

@@ -34,7 +34,7 @@ public class ReportController : ControllerBase
     }
 
     [HttpGet("service-video/{requestId}")]
-    public async Task<IActionResult> GetServiceVideos(string requestId)
+    public async Task<IActionResult> GetServiceVideo(string requestId)
     {
         var res = await _service.GetServiceVideo(requestId);
 

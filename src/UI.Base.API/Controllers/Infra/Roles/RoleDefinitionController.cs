@@ -62,7 +62,7 @@ public class RoleDefinitionController : BaseController
     }
 
     [HttpGet("checkIsValid/{rolesId}")]
-    public async Task<IActionResult> CheckIsValidUserDefinition(long rolesId)
+    public async Task<IActionResult> CheckIsValid(long rolesId)
     {
         var res = await _service.CheckIsValid(rolesId);
         return Ok(res);

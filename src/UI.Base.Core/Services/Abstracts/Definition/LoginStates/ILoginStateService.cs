@@ -14,6 +14,6 @@ namespace UI.Base.Core.Services.Abstracts.Definition.LoginStates
         /// </summary>
         Task<TResult> Add(string loginStatesId, string description);
 
-        Task<TResult> Delete(string interviewStatesId);
+        Task<TResult> Delete(string loginStatesId);
     }
 }

@@ -101,26 +101,26 @@ public class ReportService : IReportService
                 CompaniesId = input.CompaniesId
             })).Resource;
 
-            foreach (var verify in headPoses)
+            foreach (var headPose in headPoses)
             {
                 var dto = new ReportSessionResultDto()
                 {
-                    SessionId = verify.SessionId,
-                    RequestId = verify.RequestId,
-                    SessionGuid = verify.SessionGuid,
-                    CihazMarka = verify.CihazMarka,
-                    CihazModel = verify.CihazModel,
-                    CihazOS = verify.CihazOS,
-                    UserName = verify.UserName,
-                    IslemTuru = verify.IslemTuru,
-                    MobilClientVersiyon = verify.MobilClientVersiyon,
-                    Direction = verify.Direction,
-                    Threshold = verify.Threshold,
-                    RecTime = verify.RecTime
+                    SessionId = headPose.SessionId,
+                    RequestId = headPose.RequestId,
+                    SessionGuid = headPose.SessionGuid,
+                    CihazMarka = headPose.CihazMarka,
+                    CihazModel = headPose.CihazModel,
+                    CihazOS = headPose.CihazOS,
+                    UserName = headPose.UserName,
+                    IslemTuru = headPose.IslemTuru,
+                    MobilClientVersiyon = headPose.MobilClientVersiyon,
+                    Direction = headPose.Direction,
+                    Threshold = headPose.Threshold,
+                    RecTime = headPose.RecTime
                 };
-                if (verify.Out_Score.HasValue)
+                if (headPose.Out_Score.HasValue)
                 {
-                    dto.Out_Score = Convert.ToSingle(Math.Round(verify.Out_Score.Value * 100, 2));
+                    dto.Out_Score = Convert.ToSingle(Math.Round(headPose.Out_Score.Value * 100, 2));
                 }
                 rt.Add(dto);
             }
