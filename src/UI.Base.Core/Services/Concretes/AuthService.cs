@@ -10,6 +10,7 @@ using UI.Base.Model.Dtos.Concretes;
 using Utilities.Clients.EX;
 using Utilities.Clients.Models.Common;
 using Utilities.Extensions;
+using Model.Common.GlobalErrorHandling;
 using RoleEnums = global::Model.Enums.User.Roles;
 
 namespace UI.Base.Core.Services.Concretes
@@ -31,7 +32,7 @@ namespace UI.Base.Core.Services.Concretes
             _httpContextAccessor = httpContextAccessor;
         }
 
-        public async Task<global::Utilities.Clients.EX.TokenResponse> GetToken(string username, string psw, string appOrigin)
+        public async Task<TokenResponse> GetToken(string username, string psw, string appOrigin)
         {
             var request = new LoginRequest
             {
@@ -78,10 +79,10 @@ namespace UI.Base.Core.Services.Concretes
                 refreshResult.RefreshToken = res.RefreshToken;
 
             }
-            catch (ApiException<global::Model.Common.GlobalErrorHandling.ClientResource<object>> ex)
+            catch (ApiException<ClientResource<object>> ex)
             {
                 if (ex.Result.ReturnCode != "801")
-                    throw new ApiException<global::Model.Common.GlobalErrorHandling.ClientResource<object>>("", Convert.ToInt32(ex.Result.ReturnCode), null, null, ex.Result, null);
+                    throw new ApiException<ClientResource<object>>("", Convert.ToInt32(ex.Result.ReturnCode), null, null, ex.Result, null);
 
                 //otomatik logout yapılacak ozel hata kodu ile servisten geldi
                 refreshResult.IsExpired = true;
@@ -93,15 +94,15 @@ namespace UI.Base.Core.Services.Concretes
         {
             try
             {
-                var res = await _client.LogoutAsync(new LogoutRequest
+                await _client.LogoutAsync(new LogoutRequest
                 {
                     LoginId = loginId,
                 });
             }
-            catch (ApiException<global::Model.Common.GlobalErrorHandling.ClientResource<object>> ex)
+            catch (ApiException<ClientResource<object>> ex)
             {
                 if (ex.Result.ReturnCode != "99")
-                    throw new ApiException<global::Model.Common.GlobalErrorHandling.ClientResource<object>>("", Convert.ToInt32(ex.Result.ReturnCode), null, null, ex.Result, null);
+                    throw new ApiException<ClientResource<object>>("", Convert.ToInt32(ex.Result.ReturnCode), null, null, ex.Result, null);
             }
 
 

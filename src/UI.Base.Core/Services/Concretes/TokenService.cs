@@ -51,7 +51,7 @@ namespace UI.Base.Core.Services.Concretes
 
         public async Task<dtoClientUser> GetClaims()
         {
-            var client = new dtoClientUser(); ;
+            var client = new dtoClientUser();
             var authHeader = _httpContextAccessor.HttpContext?.Request.Headers["Authorization"].ToString();
 
             if (!string.IsNullOrEmpty(authHeader))

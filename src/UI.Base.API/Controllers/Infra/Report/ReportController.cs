@@ -50,7 +50,6 @@ public class ReportController : ControllerBase
         Request.Headers.TryAdd("AuthorizationRefreshToken", refreshToken);
         var data = await _service.GetServiceVideo(requestId);
 
-        var dataset = PhysicalFile(data.VideoPath, "application/octet-stream", true);
-        return dataset;
+        return PhysicalFile(data.VideoPath, "application/octet-stream", true);
     }
 }

@@ -37,7 +37,7 @@ namespace UI.Base.Core.Services.Concretes.Definition
 
         public async Task<TResult> Add(BusinessParameterAddInputDto input)
         {
-            var dataResult = await _inApiClient.ParameterBusinessPostAsync(new DtoParameterAdd
+            await _inApiClient.ParameterBusinessPostAsync(new DtoParameterAdd
             {
                 ParameterDefinitionsId = input.ParameterDefinitionsId,
                 ParamValue = input.ParamValue,
@@ -49,7 +49,7 @@ namespace UI.Base.Core.Services.Concretes.Definition
 
         public async Task<TResult> Update(BusinessParameterUpdateInputDto input)
         {
-            var dataResult = await _inApiClient.ParameterBusinessPutAsync(new DtoParameterUpdate
+            await _inApiClient.ParameterBusinessPutAsync(new DtoParameterUpdate
             {
                 ParameterDefinitionsId = input.ParameterDefinitionsId,
                 ParamValue = input.ParamValue,
@@ -61,7 +61,7 @@ namespace UI.Base.Core.Services.Concretes.Definition
 
         public async Task<TResult> Delete(long parametersId)
         {
-            var dataResult = await _inApiClient.ParameterBusinessDeleteAsync(parametersId);
+            await _inApiClient.ParameterBusinessDeleteAsync(parametersId);
             return new TResult();
         }
     }

@@ -37,7 +37,7 @@ namespace UI.Base.Core.Services.Concretes.Definition
 
         public async Task<TResult> Add(GlobalParameterAddInputDto input)
         {
-            var dataResult = await _inApiClient.ParameterGlobalPostAsync(new DtoParameterAdd
+            await _inApiClient.ParameterGlobalPostAsync(new DtoParameterAdd
             {
                 ParameterDefinitionsId = input.ParameterDefinitionsId,
                 ParamValue = input.ParamValue,
@@ -49,7 +49,7 @@ namespace UI.Base.Core.Services.Concretes.Definition
 
         public async Task<TResult> Update(GlobalParameterUpdateInputDto input)
         {
-            var dataResult = await _inApiClient.ParameterGlobalPutAsync(new DtoParameterUpdate
+            await _inApiClient.ParameterGlobalPutAsync(new DtoParameterUpdate
             {
                 ParameterDefinitionsId = input.ParameterDefinitionsId,
                 ParamValue = input.ParamValue,
@@ -61,7 +61,7 @@ namespace UI.Base.Core.Services.Concretes.Definition
 
         public async Task<TResult> Delete(long parametersId)
         {
-            var dataResult = await _inApiClient.ParameterGlobalDeleteAsync(parametersId);
+            await _inApiClient.ParameterGlobalDeleteAsync(parametersId);
             return new TResult();
         }
     }

@@ -48,7 +48,7 @@ namespace UI.Base.Core.Services.Concretes.Definition
 
         public async Task<TResult> Add(ParameterDefinitionAddInputDto input)
         {
-            var dataResult = await _inApiClient.ParameterDefinitionPostAsync(new DtoParameterDefinitionAdd
+            await _inApiClient.ParameterDefinitionPostAsync(new DtoParameterDefinitionAdd
             {
                 ParameterName = input.ParameterName,
                 Description = input.Description,
@@ -59,7 +59,7 @@ namespace UI.Base.Core.Services.Concretes.Definition
 
         public async Task<TResult> Update(ParameterDefinitionUpdateInputDto input)
         {
-            var dataResult = await _inApiClient.ParameterDefinitionPutAsync(new DtoParameterDefinitionUpdate
+            await _inApiClient.ParameterDefinitionPutAsync(new DtoParameterDefinitionUpdate
             {
                 ParameterDefinitionsId = input.ParameterDefinitionsId,
                 Description = input.Description,
@@ -70,7 +70,7 @@ namespace UI.Base.Core.Services.Concretes.Definition
 
         public async Task<TResult> Delete(long parameterDefinitionsId)
         {
-            var dataResult = await _inApiClient.ParameterDefinitionDeleteAsync(parameterDefinitionsId);
+            await _inApiClient.ParameterDefinitionDeleteAsync(parameterDefinitionsId);
             return new TResult();
         }
     }

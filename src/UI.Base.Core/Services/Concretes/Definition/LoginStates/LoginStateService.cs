@@ -31,7 +31,7 @@ namespace UI.Base.Core.Services.Concretes.Definition.LoginStates
 
         public async Task<TResult> Add(string loginStatesId, string description)
         {
-            var res = await _inApiClient.LoginstatePostAsync(new DtoLoginStateAdd()
+            await _inApiClient.LoginstatePostAsync(new DtoLoginStateAdd()
             {
                 LoginStatesId = loginStatesId,
                 Description = description
@@ -42,7 +42,7 @@ namespace UI.Base.Core.Services.Concretes.Definition.LoginStates
 
         public async Task<TResult> Delete(string loginStatesId)
         {
-            var res = await _inApiClient.LoginstateDeleteAsync(loginStatesId);
+            await _inApiClient.LoginstateDeleteAsync(loginStatesId);
 
             return new TResult();
         }

@@ -56,7 +56,7 @@ namespace UI.Base.Core.Services.Concretes.Definition.RoleDefinitions
 
         public async Task<TResult> Add(RoleDefinitionAddInputDto input)
         {
-            var res = await _inApiClient.RolePostAsync(new DtoRoleAdd()
+            await _inApiClient.RolePostAsync(new DtoRoleAdd()
             {
                 RoleName = input.RoleName,
                 Description = input.Description
@@ -67,7 +67,7 @@ namespace UI.Base.Core.Services.Concretes.Definition.RoleDefinitions
 
         public async Task<TResult> Update(RoleDefinitionUpdateInputDto input)
         {
-            var res = await _inApiClient.RolePutAsync(new DtoRoleUpdate()
+            await _inApiClient.RolePutAsync(new DtoRoleUpdate()
             {
                 RolesId = input.RolesId,
                 RoleName = input.RoleName,
@@ -80,7 +80,7 @@ namespace UI.Base.Core.Services.Concretes.Definition.RoleDefinitions
 
         public async Task<TResult> Delete(long roleDefinitionsId)
         {
-            var res = await _inApiClient.RoleDeleteAsync(roleDefinitionsId);
+            await _inApiClient.RoleDeleteAsync(roleDefinitionsId);
 
             return new TResult();
         }

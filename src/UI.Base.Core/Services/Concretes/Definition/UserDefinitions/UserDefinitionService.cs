@@ -99,7 +99,7 @@ namespace UI.Base.Core.Services.Concretes.Definition.UserDefinitions
 
         public async Task<TResult> Add(UserDefinitionAddInputDto input)
         {
-            var res = await _inApiClient.UserdefinitionPostAsync(new DtoUserDefinitionAdd()
+            await _inApiClient.UserdefinitionPostAsync(new DtoUserDefinitionAdd()
             {
                 CompanyId = input.CompanyId,
                 UserName = input.UserName,
@@ -113,7 +113,7 @@ namespace UI.Base.Core.Services.Concretes.Definition.UserDefinitions
 
         public async Task<TResult> Update(UserDefinitionUpdateInputDto input)
         {
-            var res = await _inApiClient.UserdefinitionPutAsync(new DtoUserDefinitionUpdate()
+            await _inApiClient.UserdefinitionPutAsync(new DtoUserDefinitionUpdate()
             {
                 UserDefinitionsId = input.UserDefinitionsId,
                 UserName = input.UserName,
@@ -131,7 +131,7 @@ namespace UI.Base.Core.Services.Concretes.Definition.UserDefinitions
 
         public async Task<TResult> Delete(long userDefinitionsId)
         {
-            var res = await _inApiClient.UserdefinitionDeleteAsync(userDefinitionsId);
+            await _inApiClient.UserdefinitionDeleteAsync(userDefinitionsId);
 
             return new TResult();
         }

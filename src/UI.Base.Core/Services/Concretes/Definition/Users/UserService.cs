@@ -45,7 +45,7 @@ namespace UI.Base.Core.Services.Concretes.Definition.Users
 
         public async Task<TResult> AddUserPermissions(UserPermissionAddInputDto input)
         {
-            var res = await _inApiClient.UserPermissionAsync(new DtoUserPermissionAdd()
+            await _inApiClient.UserPermissionAsync(new DtoUserPermissionAdd()
             {
                 UsersId = input.UsersId,
                 RolePermissionsIds = input.RolePermissionsIds,
@@ -93,7 +93,7 @@ namespace UI.Base.Core.Services.Concretes.Definition.Users
 
         public async Task<TResult> Add(UserAddInputDto input)
         {
-            var res = await _inApiClient.UserPostAsync(new DtoUserAdd()
+            await _inApiClient.UserPostAsync(new DtoUserAdd()
             {
                 UserDefinitionsId = input.UserDefinitionsId,
                 RolesId = input.RolesId,
@@ -106,7 +106,7 @@ namespace UI.Base.Core.Services.Concretes.Definition.Users
 
         public async Task<TResult> Update(UserUpdateInputDto input)
         {
-            var res = await _inApiClient.UserPutAsync(new DtoUserUpdate()
+            await _inApiClient.UserPutAsync(new DtoUserUpdate()
             {
                 UsersId = input.UsersId,
                 Password = input.Password,
@@ -119,7 +119,7 @@ namespace UI.Base.Core.Services.Concretes.Definition.Users
 
         public async Task<TResult> Delete(long usersId)
         {
-            var res = await _inApiClient.UserDeleteAsync(usersId);
+            await _inApiClient.UserDeleteAsync(usersId);
 
             return new TResult();
         }

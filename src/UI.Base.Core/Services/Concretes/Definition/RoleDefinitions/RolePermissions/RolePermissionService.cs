@@ -37,7 +37,7 @@ namespace UI.Base.Core.Services.Concretes.Definition.RoleDefinitions.RolePermiss
 
         public async Task<TResult> Add(RolePermissionAddInputDto input)
         {
-            var res = await _inApiClient.RolepermissionPostAsync(new DtoRolePermissionAdd()
+            await _inApiClient.RolepermissionPostAsync(new DtoRolePermissionAdd()
             {
                 RolesId = input.RolesId,
                 Operation = input.Operation,
@@ -50,7 +50,7 @@ namespace UI.Base.Core.Services.Concretes.Definition.RoleDefinitions.RolePermiss
 
         public async Task<TResult> Update(RolePermissionUpdateInputDto input)
         {
-            var res = await _inApiClient.RolepermissionPutAsync(new DtoRolePermissionUpdate()
+            await _inApiClient.RolepermissionPutAsync(new DtoRolePermissionUpdate()
             {
                 RolePermissionsId = input.RolePermissionsId,
                 PermissionName = input.PermissionName,
@@ -64,7 +64,7 @@ namespace UI.Base.Core.Services.Concretes.Definition.RoleDefinitions.RolePermiss
 
         public async Task<TResult> Delete(long rolePermissionsId)
         {
-            var res = await _inApiClient.RolepermissionDeleteAsync(rolePermissionsId);
+            await _inApiClient.RolepermissionDeleteAsync(rolePermissionsId);
 
             return new TResult();
         }
