@@ -25,7 +25,7 @@ namespace Controllers
         public async Task<TokenResponse> GetToken([FromBody] LoginDto input)
         {
             _logger.LogInformation("GetToken Started");
-            string applicationId = Request.Headers["X-App-Origin-Number"].ToString() ?? "";
+            string applicationId = Request.Headers["X-App-Origin-Number"].ToString();
 
             TokenResponse result = await _authenticationService.GetToken(input.UserName, input.Password, applicationId);
 
